@@ -33,7 +33,7 @@ public class TextureEdit : MonoBehaviour
         float yMove = 0 - (YMoveSlider.sliderValue - 0.5f);
         FacePlane.GetComponent<Renderer>().material.SetTextureOffset("_MainTex", new Vector2(xMove, yMove));
         // this slider controls rotation
-        float rotation = 0 - (RotateSlider.sliderValue - 0.5f);
+        float rotation = 0 - (RotateSlider.sliderValue - 0.5f) * rotateSpeed;
 
         Quaternion rotationQuat = Quaternion.Euler(0, 0, rotation);
 

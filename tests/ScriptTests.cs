@@ -33,7 +33,7 @@ public class ScriptTests
     {
         string[] output = Run("0.75");
         Assert.Equal("tiling: (1.5, 1.5), offset: (0.25, -0.25)", output[2]);
-        Assert.StartsWith("_Rotation: (1, 0.0044; -0.0044, 1),", output[3]);
+        Assert.StartsWith("_Rotation: (0.9914, 0.1305; -0.1305, 0.9914),", output[3]);
     }
 
     [Fact]
