@@ -37,10 +37,10 @@ public class TextureEdit : MonoBehaviour
 
         Quaternion rotationQuat = Quaternion.Euler(0, 0, rotation);
 
-        Matrix4x4 m = Matrix4x4.TRS(Vector3.zero, rotationQuat, Vector3.one);
+        Matrix4x4 matrix = Matrix4x4.TRS(Vector3.zero, rotationQuat, Vector3.one);
 
         // The face plane's shader has to read "_Rotation" for this matrix to take effect.
-        FacePlane.GetComponent<Renderer>().material.SetMatrix("_Rotation", m);
+        FacePlane.GetComponent<Renderer>().material.SetMatrix("_Rotation", matrix);
 
     }
 
